@@ -1,0 +1,12 @@
+using PRIRONOR.PACKAGE.DATA.CommonQuery.Model;
+
+namespace PRIRONOR.PACKAGE.DATA.CommonQuery.Interface
+{
+    /// <summary>
+    /// Implemented by WdEncodeQueryCondition; exposes only its AND filter list.
+    /// </summary>
+    public interface IQueryConditionWhere
+    {
+        List<WdQueryWhere> Where { get; set; }
+    }
+}

@@ -1,0 +1,18 @@
+using PRIRONOR.PACKAGE.DATA.Attribute;
+using PRIRONOR.PACKAGE.DATA.CommonQuery;
+using PRIRONOR.PACKAGE.DATA.Entities.Meta;
+
+namespace PRIRONOR.PACKAGE.DATA.Entities.Etl
+{
+    /// <summary>
+    /// Name/value item with an optional number.
+    /// </summary>
+    public class EtlDataTableFieldScreenItem
+    {
+        public string Value { get; set; }
+
+        public string Name { get; set; }
+
+        public long? Number { get; set; }
+    }
+}

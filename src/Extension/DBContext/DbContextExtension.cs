@@ -1,0 +1,55 @@
+using Microsoft.EntityFrameworkCore;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Linq.Expressions;
+using System.Reflection;
+using System.Threading.Tasks;
+
+namespace PRIRONOR.PACKAGE.DATA.Extension.DBContext
+{
+    public static class DbContextExtension
+    {
+        /// <summary>
+        /// Loads the rows that match parentPredicate, then fills any property named "children", in
+        /// any case, with a fresh query.
+        /// </summary>
+        public static async Task<List<TEntity>> QueryTree<TEntity>(
+        this DbContext etlROContext,
+        Expression<Func<TEntity, bool>> parentPredicate,
+        Expression<Func<TEntity, bool>> childrenPredicate = null)
+        where TEntity : class
+        {
+            IQueryable<TEntity> query = etlROContext.Set<TEntity>().AsQueryable();
+
+            // A null predicate loads the whole set.
+            if (parentPredicate != null)
+            {
+                query = query.Where(parentPredicate);
+            }
+
+            // No tracking, so the children set on these rows are not written back by SaveChanges.
+            var resultList = await query.AsNoTracking().ToListAsync();
+
+            // Load children, This part assumes you have a property named Children for children
+            foreach (var item in resultList)
+            {
+                Type type = item.GetType();
+                PropertyInfo[] properties = type.GetProperties();
+                foreach (var prop in properties)
+                {
+                    if (prop.Name.ToLower() == "children")
+                    {
+                        // Every parent gets the same children query, with childrenPredicate now as
+                        // its parent filter. Its own children are then loaded with a null
+                        // predicate, meaning the whole set, and this recurses through every level.
+                        var children = await QueryTree(etlROContext, childrenPredicate);
+                        prop.SetValue(item, children);
+                    }
+                }
+            }
+
+            return resultList;
+        }
+    }
+}
