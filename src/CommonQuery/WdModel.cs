@@ -1,4 +1,3 @@
-using PRIRONOR.PACKAGE.DATA.Extension.Models.Algorithm.Operates;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -116,7 +115,7 @@ namespace PRIRONOR.PACKAGE.DATA.CommonQuery
     /// <summary>
     /// Query request for stock data by encode; Current and Psize drive paging.
     /// </summary>
-    public class WdEncodeQueryCondition : PRIRONOR.PACKAGE.DATA.Extension.Models.Algorithm.BaseOperand, IQueryConditionList, IQueryConditionWhere, IQueryConditionWhereOr, IQueryConditionWhereOrArrayAnd, IQueryConditionSort, IQueryConditionGPBField
+    public class WdEncodeQueryCondition : PRIRONOR.PACKAGE.DATA.Extension.Models.Algorithm.BaseOperand, IQueryConditionList, IQueryConditionGPBField
     {
         public string ConditionKey { get; set; }
 

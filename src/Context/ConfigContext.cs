@@ -1,9 +1,11 @@
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.ChangeTracking;
+using Microsoft.EntityFrameworkCore.Metadata.Builders;
 using PRIRONOR.PACKAGE.DATA.Entities.Config;
 using PRIRONOR.PACKAGE.DATA.Snowflake;
 using System.Reflection;
 using PRIRONOR.PACKAGE.DATA.Attribute;
+using PRIRONOR.PACKAGE.DATA.Extentions;
 
 namespace PRIRONOR.PACKAGE.DATA.Context;
 
@@ -170,5 +172,36 @@ public partial class ConfigContext(DbContextOptions<ConfigContext> options) : Db
         // The query filter hides rows whose IsDelete is not 0 from every ConstCategory query;
         // IgnoreQueryFilters is needed to see them.
         modelBuilder.Entity<ConstCategory>(ConfigureConstCategory).Entity<ConstCategory>().HasQueryFilter(it => it.IsDelete == 0);
+    }
+
+    private static void ConfigureConstCategory(EntityTypeBuilder<ConstCategory> entity)
+    {
+        entity.HasKey(e => e.Id).HasName("PRIMARY");
+
+        entity.ToTable("const_category");
+
+        entity.Property(e => e.Id).HasColumnName("id");
+        entity.Property(e => e.Name).HasColumnName("name");
+        entity.Property(e => e.Order).HasColumnName("order");
+        entity.Property(e => e.Type).HasColumnName("type");
+        entity.Property(e => e.Public).HasColumnName("public");
+        entity.Property(e => e.Consts).HasJsonConversion().HasColumnName("consts");
+        entity.Property(e => e.CreatorId).HasColumnName("creator_id");
+        entity.Property(e => e.ParentId).HasColumnName("parent_id");
+        entity.Property(e => e.Active)
+            .ValueGeneratedOnAdd()
+            .HasColumnName("active");
+        entity.Property(e => e.CreateDate)
+            .ValueGeneratedOnAddOrUpdate()
+            .HasColumnName("create_date");
+        entity.Property(e => e.IsDelete)
+            .ValueGeneratedOnAdd()
+            .HasColumnName("is_delete");
+        entity.Property(e => e.LastUpdate)
+            .ValueGeneratedOnAddOrUpdate()
+            .HasColumnName("last_update");
+
+        entity.HasOne(d => d.Parent).WithMany(p => p.Children)
+            .HasForeignKey(d => d.ParentId);
     }
 }

@@ -12,7 +12,7 @@ namespace PRIRONOR.PACKAGE.DATA.Context
         /// Only the connection string is taken from the injected options; the server version is
         /// fixed here and other configured options are dropped.
         /// </summary>
-        public ConfigROContext(DbContextOptions<GamesAndAppROContext> options) :
+        public ConfigROContext(DbContextOptions<ConfigROContext> options) :
            base(new DbContextOptionsBuilder<ConfigContext>().
             UseMySql(options.GetExtension<MySqlOptionsExtension>().ConnectionString 
             , ServerVersion.Parse("8.0.20-mysql")).Options)

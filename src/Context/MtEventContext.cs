@@ -1,5 +1,5 @@
 using Microsoft.EntityFrameworkCore;
-using PRIRONOR.ETL.COMMON.Snowflake;
+using PRIRONOR.PACKAGE.DATA.Snowflake;
 using PRIRONOR.PACKAGE.DATA.Entities;
 using System;
 using System.Collections.Generic;

@@ -86,7 +86,7 @@ public class StandardCommonContext : DbContext
         Type t = entity.GetType();
         foreach (var field in t.GetProperties())
             if (field.IsDefined(typeof(SnowflakeIdAttribute), false) && field.PropertyType == typeof(ulong) && Convert.ToUInt64(field.GetValue(entity)) == 0)
-                field.SetValue(entity, (ulong)(PRIRONOR.ETL.COMMON.Snowflake.SnowflakeIdGenerator.NextId(1L, 1L)));
+                field.SetValue(entity, (ulong)(Snowflake.SnowflakeIdGenerator.NextId(1L, 1L)));
     }
 
     #endregion

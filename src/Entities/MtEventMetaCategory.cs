@@ -1,5 +1,4 @@
 using PRIRONOR.PACKAGE.DATA.Attribute;
-using Snowflake.Core;
 using System;
 using System.Collections.Generic;
 

@@ -1,7 +1,7 @@
-using PRIRONOR.PACKAGE.DATA.CommonQuery.Model;
-
 namespace PRIRONOR.PACKAGE.DATA.CommonQuery.Interface
 {
+    using PRIRONOR.PACKAGE.DATA.CommonQuery.Model;
+
     /// <summary>
     /// Implemented by WdEncodeQueryCondition; exposes only its OR filter list.
     /// </summary>

@@ -1,10 +1,11 @@
-using PRIRONOR.PACKAGE.DATA.CommonQuery.Interface;
 using PRIRONOR.PACKAGE.DATA.Extension.Models.Algorithm;
 using Newtonsoft.Json;
 using System.ComponentModel.DataAnnotations;
 
 namespace PRIRONOR.PACKAGE.DATA.CommonQuery.Model
 {
+    using PRIRONOR.PACKAGE.DATA.CommonQuery.Interface;
+
     /// <summary>
     /// Indicator-based query request. Its interfaces let code that needs only one part accept it:
     /// the list, AND, OR, OR-of-AND, sort or grouping. WhereAndArrayOr, DataTableWay and paging

@@ -1,10 +1,11 @@
 using System.Collections.Generic;
-using PRIRONOR.PACKAGE.DATA.CommonQuery.Interface;
 using PRIRONOR.PACKAGE.DATA.Extension.Models.Algorithm;
 using Newtonsoft.Json;
 
 namespace PRIRONOR.PACKAGE.DATA.CommonQuery.Model
 {
+    using PRIRONOR.PACKAGE.DATA.CommonQuery.Interface;
+
     /// <summary>
     /// 关键要素的接口转换为运算单元
     /// </summary>

@@ -5,8 +5,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;
 using Microsoft.EntityFrameworkCore;
-using PRIRONOR.PACKAGE.DATA.Const;
-using PRIRONOR.PACKAGE.COMMON.Extension;
 
 namespace PRIRONOR.PACKAGE.DATA.Entities.Etl
 {

@@ -1,6 +1,5 @@
 using Microsoft.EntityFrameworkCore;
 using PRIRONOR.PACKAGE.DATA.Attribute;
-using PRIRONOR.PACKAGE.DATA.Entities.Meta;
 using System;
 using System.Collections.Generic;
 

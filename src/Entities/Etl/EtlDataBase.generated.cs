@@ -1,4 +1,3 @@
-using PRIRONOR.PACKAGE.COMMON.Util;
 using PRIRONOR.PACKAGE.DATA.Attribute;
 using MySqlConnector;
 using System;

@@ -1,6 +1,5 @@
 using PRIRONOR.PACKAGE.DATA.Attribute;
 using PRIRONOR.PACKAGE.DATA.CommonQuery;
-using PRIRONOR.PACKAGE.DATA.Entities.Meta;
 
 namespace PRIRONOR.PACKAGE.DATA.Entities.Etl
 {

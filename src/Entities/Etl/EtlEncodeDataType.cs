@@ -1,5 +1,4 @@
 using PRIRONOR.PACKAGE.DATA.Attribute;
-using PRIRONOR.PACKAGE.DATA.Enumeration.Data;
 using PRIRONOR.PACKAGE.DATA.Extension.Encode;
 using System.Collections.Generic;
 

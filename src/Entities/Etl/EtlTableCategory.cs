@@ -1,5 +1,4 @@
 using PRIRONOR.PACKAGE.DATA.Attribute;
-using PRIRONOR.PACKAGE.DATA.Enums;
 using PRIRONOR.PACKAGE.DATA.Extension.EvalData;
 using Newtonsoft.Json;
 

@@ -38,6 +38,6 @@ namespace PRIRONOR.PACKAGE.DATA.Entities.Etl
         /// <summary>
         /// 转换表字段集
         /// </summary>
-        public virtual ICollection<EtlTransitionTableFieldSet> TransitionTableFieldSets { set; get; }
+        public virtual ICollection<EtlTransitionTableFieldSetting> TransitionTableFieldSets { set; get; }
     }
 }

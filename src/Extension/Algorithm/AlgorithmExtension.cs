@@ -42,7 +42,7 @@ namespace PRIRONOR.PACKAGE.DATA.Extension.Algorithm
             }
             // Each call parses and compiles again. The cast to T can fail if the dynamic result
             // type differs.
-            return (T)System.Linq.Dynamic.Core.DynamicExpressionParser.ParseLambda(parameterExpressions, typeof(T), formula).Compile().DynamicInvoke(objects);
+            return (T)DynamicExpressionParser.ParseLambda(parameterExpressions, typeof(T), formula).Compile().DynamicInvoke(objects);
         }
     }
 }

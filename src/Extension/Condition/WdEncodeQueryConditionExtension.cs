@@ -1,6 +1,6 @@
 namespace PRIRONOR.PACKAGE.DATA.Extension.Condition;
 
-using System.Text;
+using global::System.Text;
 using PRIRONOR.PACKAGE.DATA.CommonQuery;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
