@@ -23,7 +23,7 @@ client() { mariadb --protocol=socket --socket="$socket" -uroot "$@"; }
 if ! client -e "SELECT 1" >/dev/null 2>&1; then
   if [ ! -d "$data/mysql" ]; then
     mkdir -p "$data"
-    mariadb-install-db --user=root --datadir="$data" --auth-root-authentication-method=socket >/dev/null
+    mariadb-install-db --user=root --datadir="$data" --auth-root-authentication-method=socket >/dev/null 2>&1
   fi
   (mariadbd --user=root --datadir="$data" --socket="$socket" --pid-file="$data/mysqld.pid" \
     --bind-address="$host" --port="$port" --skip-name-resolve \

@@ -1,6 +1,7 @@
 using Microsoft.EntityFrameworkCore;
 using PRIRONOR.PACKAGE.DATA.Snowflake;
 using PRIRONOR.PACKAGE.DATA.Entities;
+using PRIRONOR.PACKAGE.DATA.Extentions;
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -183,6 +184,11 @@ namespace PRIRONOR.PACKAGE.DATA.Context
             // needed to read them.
             modelBuilder.Entity<MtEventAppCategoryCategory>(t => t.HasQueryFilter(it => it.IsDeleted == false));
             modelBuilder.Entity<MtEventMetaCategory>(t => t.HasQueryFilter(it => it.IsDeleted == false));
+            modelBuilder.Entity<MtEventAppCategoryCategory>().Property(e => e.Rule).HasJsonConversion();
+            modelBuilder.Entity<MtEventMetaCategory>().Property(e => e.Rule).HasJsonConversion();
+            // The setting that a meta category belongs to is the one its MetaSettingId names.
+            modelBuilder.Entity<MtEventMetaCategory>().HasOne(e => e.MtEventMetaSetting)
+                .WithMany(p => p.MtEventMetaCategorys).HasForeignKey(e => e.MetaSettingId);
 
             modelBuilder.Entity<MtEventMetaSetting>(entity =>
             {

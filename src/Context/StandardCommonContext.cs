@@ -2,6 +2,7 @@ using Microsoft.EntityFrameworkCore;
 using PRIRONOR.PACKAGE.DATA.Attribute;
 using PRIRONOR.PACKAGE.DATA.Entities.StandardCommon;
 using PRIRONOR.PACKAGE.DATA.Entities.StandardCommon.Target;
+using PRIRONOR.PACKAGE.DATA.Extentions;
 
 namespace PRIRONOR.PACKAGE.DATA.Context;
 
@@ -206,6 +207,10 @@ public class StandardCommonContext : DbContext
         modelBuilder.Entity<MtTargetCategory>(entity =>
         {
             entity.ToTable("mt_target_category");
+            entity.Property(e => e.Conditions).HasJsonConversion();
+            // The parent is the row that ParentCategoryId names.
+            entity.HasOne(d => d.Parent).WithMany(p => p.Children)
+                .HasForeignKey(d => d.ParentCategoryId);
         });
 
         modelBuilder.Entity<MtTargetCategoryTarget>(entity =>

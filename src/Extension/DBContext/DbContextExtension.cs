@@ -38,11 +38,11 @@ namespace PRIRONOR.PACKAGE.DATA.Extension.DBContext
                 PropertyInfo[] properties = type.GetProperties();
                 foreach (var prop in properties)
                 {
-                    if (prop.Name.ToLower() == "children")
+                    if (prop.Name.ToLower() == "children" && childrenPredicate != null)
                     {
                         // Every parent gets the same children query, with childrenPredicate now as
-                        // its parent filter. Its own children are then loaded with a null
-                        // predicate, meaning the whole set, and this recurses through every level.
+                        // its parent filter. That level has no children predicate, so it loads no
+                        // children of its own and the recursion ends there.
                         var children = await QueryTree(etlROContext, childrenPredicate);
                         prop.SetValue(item, children);
                     }
