@@ -1,6 +1,4 @@
 using Microsoft.EntityFrameworkCore;
-using PRIRONOR.PACKAGE.DATA.Entities.App;
-using PRIRONOR.PACKAGE.DATA.Entities.Core;
 using PRIRONOR.PACKAGE.DATA.Entities.Etl;
 
 namespace PRIRONOR.PACKAGE.DATA.Context

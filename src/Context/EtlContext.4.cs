@@ -1,11 +1,7 @@
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.Logging;
-using PRIRONOR.PACKAGE.COMMON.AspNetCore.Attributes;
-using PRIRONOR.PACKAGE.COMMON.AspNetCore.Injections;
-using PRIRONOR.PACKAGE.COMMON.Helpers;
-using PRIRONOR.PACKAGE.COMMON.Modules.Timers;
 using PRIRONOR.PACKAGE.DATA.Entities.Etl;
-using Snowflake.Core;
+using PRIRONOR.PACKAGE.DATA.Extentions;
 using System;
 
 namespace PRIRONOR.PACKAGE.DATA.Context;
@@ -40,6 +36,9 @@ public partial class EtlContext:DbContext
             entity.Property(e => e.Mark).HasColumnName("mark");
 
             entity.Property(e => e.Name).HasColumnName("name");
+
+            entity.Property(e => e.Algorithm).HasJsonConversion();
+            entity.Property(e => e.RigidConditions).HasJsonConversion();
         });
         // This filter is why soft-deleted codes vanish from queries. It also hides them when they
         // are reached through navigations such as EncodeCategoryEncode.Encode, which can leave a
@@ -150,6 +149,7 @@ public partial class EtlContext:DbContext
                 .HasColumnName("last_update");
             entity.Property(e => e.Mark).HasColumnName("mark");
             entity.Property(e => e.SortOrder).HasColumnName("sort_order");
+            entity.Property(e => e.Content).HasJsonConversion();
         });
         modelBuilder.Entity<EtlEncodeParamType>().HasQueryFilter(it => it.IsDelete == 0);
 

@@ -1,5 +1,6 @@
 using Microsoft.EntityFrameworkCore;
 using PRIRONOR.PACKAGE.DATA.Entities.Etl;
+using PRIRONOR.PACKAGE.DATA.Extentions;
 
 namespace PRIRONOR.PACKAGE.DATA.Context;
 
@@ -66,6 +67,7 @@ public partial class EtlContext : DbContext
             entity.Property(e => e.Name).HasColumnName("name");
             entity.Property(e => e.TableType).HasColumnName("table_type");
             entity.Property(e => e.UniversalWorkflowTypeId).HasColumnName("universal_workflow_type_id");
+            entity.Property(e => e.Param).HasJsonConversion();
 
             // ClientSetNull only nulls DataExplorerId on tracked dependents when the explorer is
             // deleted; rows the context has not loaded keep their value and rely on the database

@@ -1,17 +1,13 @@
 using System;
 using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Metadata.Builders;
 using PRIRONOR.PACKAGE.DATA.Entities.Etl;
+using PRIRONOR.PACKAGE.DATA.Extentions;
 
 namespace PRIRONOR.PACKAGE.DATA.Context;
 
 public partial class EtlContext : DbContext
 {
-    public virtual DbSet<DeDataExplorer> DataExplorer { get; set; }
-
-    public virtual DbSet<DeIndex> Index { get; set; }
-
-    public virtual DbSet<DeIndexCategory> IndexCategory { get; set; }
-
 
 
     /// <summary>
@@ -241,4 +237,168 @@ public partial class EtlContext : DbContext
     public virtual DbSet<EtlDataTableTaskTag> DataTableTaskTag { get; set; }
 
     public virtual DbSet<EtlDataWarehouse> DataWarehouse { get; set; }
+
+    private static void ConfigureIndex(EntityTypeBuilder<DeIndex> entity)
+    {
+        entity.HasKey(e => e.Id).HasName("PRIMARY");
+
+        entity.ToTable("de_index");
+
+        entity.Property(e => e.Id)
+            .ValueGeneratedNever()
+            .HasColumnName("id");
+        entity.Property(e => e.Code).HasColumnName("code");
+        entity.Property(e => e.Name).HasColumnName("name");
+        entity.Property(e => e.AbbrName).HasColumnName("abbr_name");
+        entity.Property(e => e.ReportName).HasColumnName("report_name");
+        entity.Property(e => e.Format).HasColumnName("format");
+        entity.Property(e => e.FixationCondition).HasColumnName("fixation_condition");
+        entity.Property(e => e.Order).HasColumnName("order");
+        entity.Property(e => e.Mark).HasColumnName("mark");
+        entity.Property(e => e.UnitId).HasColumnName("unit_id");
+        entity.Property(e => e.Sql).HasColumnName("sql");
+        entity.Property(e => e.SqlQueryDBType).HasColumnName("sql_query_db_type");
+        entity.Property(e => e.Wiki).HasColumnName("wiki");
+        entity.Property(e => e.CurrentStatus).HasColumnName("current_status");
+        entity.Property(e => e.Constant).HasJsonConversion().HasColumnName("constant");
+        entity.Property(e => e.IndexParamCombinationId).HasColumnName("index_param_combination_id");
+        entity.Property(e => e.IndexUniformityId).HasColumnName("index_uniformity_id");
+        entity.Property(e => e.FieldId).HasColumnName("field_id");
+        entity.Property(e => e.Type).HasColumnName("type");
+        entity.Property(e => e.StockType).HasColumnName("stock_type");
+        entity.Property(e => e.DataType).HasColumnName("data_type");
+        entity.Property(e => e.QueryMergeType).HasColumnName("query_merge_type");
+        entity.Property(e => e.DisplayPowerNumber).HasColumnName("display_power_number");
+        entity.Property(e => e.PowerNumber).HasColumnName("power_number");
+        entity.Property(e => e.IsDelete)
+            .ValueGeneratedOnAdd()
+            .HasColumnName("is_delete");
+        entity.Property(e => e.Active)
+            .ValueGeneratedOnAdd()
+            .HasColumnName("active");
+        entity.Property(e => e.CreateDate)
+            .ValueGeneratedOnAddOrUpdate()
+            .HasColumnName("create_date");
+        entity.Property(e => e.LastUpdate)
+            .ValueGeneratedOnAddOrUpdate()
+            .HasColumnName("last_update");
+
+        entity.HasOne(d => d.ParamCombination).WithMany(p => p.Indices)
+            .HasForeignKey(d => d.IndexParamCombinationId);
+        entity.HasOne(d => d.Unit).WithMany(p => p.Indices)
+            .HasForeignKey(d => d.UnitId);
+        entity.HasOne(d => d.Field).WithMany(p => p.Indices)
+            .HasForeignKey(d => d.FieldId);
+        entity.HasOne(d => d.IndexUniformity).WithMany(p => p.Indices)
+            .HasForeignKey(d => d.IndexUniformityId);
+    }
+
+    private static void ConfigureIndexParam(EntityTypeBuilder<DeIndexParam> entity)
+    {
+        entity.HasKey(e => e.Id).HasName("PRIMARY");
+
+        entity.ToTable("de_index_param");
+
+        entity.Property(e => e.Id)
+            .ValueGeneratedNever()
+            .HasColumnName("id");
+        entity.Property(e => e.IndexParamCombinationId).HasColumnName("index_param_combination_id");
+        entity.Property(e => e.Name).HasColumnName("name");
+        entity.Property(e => e.FieldName).HasColumnName("field_name");
+        entity.Property(e => e.DefaultValue).HasColumnName("default_value");
+        entity.Property(e => e.Type).HasColumnName("type");
+        entity.Property(e => e.Filter).HasJsonConversion().HasColumnName("filter");
+        entity.Property(e => e.DataType).HasColumnName("data_type");
+        entity.Property(e => e.FieldId).HasColumnName("field_id");
+        entity.Property(e => e.TargetType).HasColumnName("target_type");
+        entity.Property(e => e.ConditionOption).HasColumnName("condition_option");
+        entity.Property(e => e.IsDelete)
+            .ValueGeneratedOnAdd()
+            .HasColumnName("is_delete");
+        entity.Property(e => e.Active)
+            .ValueGeneratedOnAdd()
+            .HasColumnName("active");
+        entity.Property(e => e.CreateDate)
+            .ValueGeneratedOnAddOrUpdate()
+            .HasColumnName("create_date");
+        entity.Property(e => e.LastUpdate)
+            .ValueGeneratedOnAddOrUpdate()
+            .HasColumnName("last_update");
+
+        entity.HasOne(d => d.ParamCombination).WithMany(p => p.IndexParams)
+            .HasForeignKey(d => d.IndexParamCombinationId);
+        entity.HasOne(d => d.Field).WithMany(p => p.IndexParams)
+            .HasForeignKey(d => d.FieldId);
+    }
+
+    private static void ConfigureIndexTemplate(EntityTypeBuilder<DeIndexTemplate> entity)
+    {
+        entity.HasKey(e => e.Id).HasName("PRIMARY");
+
+        entity.ToTable("de_index_template");
+
+        entity.Property(e => e.Id)
+            .ValueGeneratedNever()
+            .HasColumnName("id");
+        entity.Property(e => e.Name).HasColumnName("name");
+        entity.Property(e => e.Mark).HasColumnName("mark");
+        entity.Property(e => e.Order).HasColumnName("order");
+        entity.Property(e => e.CreatorId).HasColumnName("creator_id");
+        entity.Property(e => e.DataExplorerId).HasColumnName("data_explorer_id");
+        entity.Property(e => e.is_public).HasColumnName("is_public");
+        entity.Property(e => e.is_chart).HasColumnName("is_chart");
+        entity.Property(e => e.chart_option).HasColumnName("chart_option");
+        entity.Property(e => e.Targets).HasJsonConversion().HasColumnName("targets");
+        entity.Property(e => e.IsDelete)
+            .ValueGeneratedOnAdd()
+            .HasColumnName("is_delete");
+        entity.Property(e => e.Active)
+            .ValueGeneratedOnAdd()
+            .HasColumnName("active");
+        entity.Property(e => e.CreateDate)
+            .ValueGeneratedOnAddOrUpdate()
+            .HasColumnName("create_date");
+        entity.Property(e => e.LastUpdate)
+            .ValueGeneratedOnAddOrUpdate()
+            .HasColumnName("last_update");
+
+        entity.HasOne(d => d.DataExplorer).WithMany(p => p.IndexTemplates)
+            .HasForeignKey(d => d.DataExplorerId);
+    }
+
+    private static void ConfigureIndexTemplateIndex(EntityTypeBuilder<DeIndexTemplateIndex> entity)
+    {
+        entity.HasKey(e => e.Id).HasName("PRIMARY");
+
+        entity.ToTable("de_index_template_index");
+
+        entity.Property(e => e.Id)
+            .ValueGeneratedNever()
+            .HasColumnName("id");
+        entity.Property(e => e.IndexId).HasColumnName("index_id");
+        entity.Property(e => e.index_alias).HasColumnName("index_alias");
+        entity.Property(e => e.is_sort_field).HasColumnName("is_sort_field");
+        entity.Property(e => e.sort_type).HasColumnName("sort_type");
+        entity.Property(e => e.TemplateId).HasColumnName("template_id");
+        entity.Property(e => e.Order).HasColumnName("order");
+        entity.Property(e => e.unit_dimension).HasColumnName("unit_dimension");
+        entity.Property(e => e.Params).HasJsonConversion().HasColumnName("params");
+        entity.Property(e => e.IsDelete)
+            .ValueGeneratedOnAdd()
+            .HasColumnName("is_delete");
+        entity.Property(e => e.Active)
+            .ValueGeneratedOnAdd()
+            .HasColumnName("active");
+        entity.Property(e => e.CreateDate)
+            .ValueGeneratedOnAddOrUpdate()
+            .HasColumnName("create_date");
+        entity.Property(e => e.LastUpdate)
+            .ValueGeneratedOnAddOrUpdate()
+            .HasColumnName("last_update");
+
+        entity.HasOne(d => d.Index).WithMany(p => p.TemplateIndices)
+            .HasForeignKey(d => d.IndexId);
+        entity.HasOne(d => d.IndexTemplate).WithMany(p => p.TemplateIndices)
+            .HasForeignKey(d => d.TemplateId);
+    }
 }

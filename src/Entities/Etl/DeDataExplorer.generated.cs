@@ -25,6 +25,7 @@ namespace PRIRONOR.PACKAGE.DATA.Entities.Etl
         public virtual ICollection<DeIndexCategory> IndexCategories { get; set; }
         public virtual ICollection<DeIndexParamCombination> IndexParamCombinations { get; set; }
         public virtual ICollection<DeIndexTemplate> IndexTemplates { get; set; }
+        public virtual ICollection<EtlCalculateTable> CalculateTables { get; set; }
 
         #endregion 
     }

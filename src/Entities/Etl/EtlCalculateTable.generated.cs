@@ -42,6 +42,14 @@ namespace PRIRONOR.PACKAGE.DATA.Entities.Etl
         /// </summary>
         public EtlCalculateTableParam Param { get; set; }
 
+        public ulong? DataExplorerId { get; set; }
+
+        public string Name { get; set; }
+
+        public EtlDataTableType TableType { get; set; }
+
+        public ulong? UniversalWorkflowTypeId { get; set; }
+
         #region 导航属性
         public virtual EtlDataTable DataTable { get; set; }
 
@@ -55,6 +63,10 @@ namespace PRIRONOR.PACKAGE.DATA.Entities.Etl
         /// field.
         /// </summary>
         public virtual List<EtlCalculateTableField> CalculateTableFields { get; set; }
+
+        public virtual DeDataExplorer DataExplorer { get; set; }
+
+        public virtual EtlUniversalWorkflow UniversalWorkflowType { get; set; }
 
         #endregion
     }

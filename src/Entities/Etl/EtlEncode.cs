@@ -38,6 +38,7 @@ namespace PRIRONOR.PACKAGE.DATA.Entities.Etl
         /// 指标标识
         /// </summary>
         public string Mark { get; set; }
+        public string Content { get; set; }
         /// <summary>
         /// 是否应被关联查询忽略
         /// </summary>

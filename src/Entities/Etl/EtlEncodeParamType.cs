@@ -19,6 +19,9 @@ namespace PRIRONOR.PACKAGE.DATA.Entities.Etl
         /// 类型数据
         /// </summary>
         public EtlEncodeParamTypeContent Content{ get; set; }
+        public string Name { get; set; }
+        public string Mark { get; set; }
+        public int SortOrder { get; set; }
 
         #region 导航属性
         public virtual ICollection<EtlEncodeParam> EncodeParams { get; set; }

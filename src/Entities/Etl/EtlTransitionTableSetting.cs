@@ -29,6 +29,15 @@ namespace PRIRONOR.PACKAGE.DATA.Entities.Etl
         /// 执行进程
         /// </summary>
         public EtlTransitionProcess Process { get; set; }
+        public sbyte IsClearHeadSpace { get; set; }
+        public sbyte IsClearSpace { get; set; }
+        public sbyte IsNegative { get; set; }
+        public sbyte IsStartConversion { get; set; }
+        public int StartReadHeadRow { get; set; }
+        public sbyte IsReplaceData { get; set; }
+        public sbyte IsHandleNegativeAndPointData { get; set; }
+        public int ErrorDataHandleType { get; set; }
+        public int InsertBatchSize { get; set; }
 
         #region 导航属性
         /// <summary>

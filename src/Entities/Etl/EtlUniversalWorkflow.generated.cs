@@ -42,5 +42,7 @@ namespace PRIRONOR.PACKAGE.DATA.Entities.Etl
         /// 备注
         /// </summary>
         public string Remark { get; set; }
+
+        public virtual ICollection<EtlCalculateTable> CalculateTables { get; set; }
     }
 }

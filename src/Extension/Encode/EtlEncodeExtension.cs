@@ -54,9 +54,38 @@ namespace PRIRONOR.PACKAGE.DATA.Extension.Encode
             else throw new Exception("分类不能为空！");
         }
 
+        /// <summary>
+        /// Builds the next free child prefix for a new child category: the category's prefix
+        /// followed by the next three-digit number that no category's prefix uses yet.
+        /// </summary>
         public static string GeneratedChildrenCategoryCode(this EtlEncodeCategory encodeCategory)
         {
-            return null;
+            if (encodeCategory is not null)
+            {
+                var dbContextOptions = EtlScopeServerProvider.GetService<DbContextOptions<EtlContext>>(EtlScopeServerProvider.ServiceProvider);
+                using (var etlHandler = new EtlContext(dbContextOptions))
+                {
+                    var encodeCategoryObj = etlHandler.EncodeCategory.IgnoreQueryFilters().FirstOrDefault(it => it.Code == encodeCategory.Code);
+                    if (encodeCategoryObj is not null)
+                    {
+                        if (encodeCategoryObj.ChildPrefix is not null && encodeCategoryObj.ChildPrefix.Trim().Length > 0)
+                        {
+                            var prefix = encodeCategoryObj.ChildPrefix;
+                            var prefixCount = etlHandler.EncodeCategory.IgnoreQueryFilters().Count(it => it.ChildPrefix != prefix && it.ChildPrefix.StartsWith(prefix));
+                            var childPrefix = prefix + $"{prefixCount + 1}".PadLeft(3, '0');
+                            while (etlHandler.EncodeCategory.IgnoreQueryFilters().Any(it => it.ChildPrefix == childPrefix))
+                            {
+                                prefixCount += 1;
+                                childPrefix = prefix + $"{prefixCount + 1}".PadLeft(3, '0');
+                            }
+                            return childPrefix;
+                        }
+                        else throw new Exception("当前编码没有自动生成规则");
+                    }
+                    else throw new Exception("分类不存在！");
+                }
+            }
+            else throw new Exception("分类不能为空！");
         }
     }
 }
