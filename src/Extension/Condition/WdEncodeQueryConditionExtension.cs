@@ -146,7 +146,7 @@ public static class WdEncodeQueryConditionExtension
                 foreach (var item in dates)
                 {
                     var itx = w1.Copy();
-                    vs.Add(itx.EvalReportDate(item)); //将年份值替换
+                    vs.Add(itx.EvalReportDate(item) ?? $"{item:yyyy-MM-dd}"); //将年份值替换，新条件没有表达式时取日期本身
                 }
                 w1.Value = vs;
             }
@@ -154,7 +154,7 @@ public static class WdEncodeQueryConditionExtension
             {
                 w1.State = MtWhereOptions.WhereOption1Eq;
                 var itx = w1.Copy();
-                w1.Value = itx.EvalReportDate(dates.FirstOrDefault());
+                w1.Value = itx.EvalReportDate(dates.FirstOrDefault()) ?? $"{dates.FirstOrDefault():yyyy-MM-dd}";
             }
             condition.Where.Add(w1);
         }
@@ -305,7 +305,7 @@ public static class WdEncodeQueryConditionExtension
             if (it.State == MtWhereOptions.WhereOption7Isd ||
                 it.State == MtWhereOptions.WhereOption8InConstant)
             {
-                mergeTypes = it.Value as List<string>;
+                mergeTypes = (it.Value as IEnumerable<object>)?.Select(it => it.ToString()).ToList();
                 if (mergeTypes == null)
                     mergeTypes = it.Value.ToString().Split(",").Select(it => it.Replace("'", "").Replace("\"", "")).ToList();
             }
@@ -419,14 +419,12 @@ public static class WdEncodeQueryConditionExtension
             throw new ArgumentNullException(nameof(condition));
         var sql = new StringBuilder(" 1 = 1 ");
         sql.Append(ConditionSql(condition.Where, WdConditionOptions.ConditionOption1And));
-        sql.Append(ConditionSql(condition.WhereOr, WdConditionOptions.ConditionOption2Or));
+        if (condition.WhereOr != null && condition.WhereOr.Count != 0)
+            sql.Append($" AND ({ConditionSql(condition.WhereOr, WdConditionOptions.ConditionOption2Or)})");
         //AND 或者数组 
         if (condition.WhereOrArrayAnd != null && condition.WhereOrArrayAnd.Count != 0)
         {
-            foreach (var item in condition.WhereOrArrayAnd)
-            {
-                sql.Append(ConditionSql(condition.Where, WdConditionOptions.ConditionOption3OrArrayAnd));
-            }
+            sql.Append($" AND ({string.Join(" OR ", condition.WhereOrArrayAnd.Select(item => $"({ConditionSql(item, WdConditionOptions.ConditionOption3OrArrayAnd)})"))})");
         }
         return sql.ToString();
     }
@@ -451,6 +449,9 @@ public static class WdEncodeQueryConditionExtension
                         break;
                     case WdConditionOptions.ConditionOption2Or:
                         s = where.IndexOf(item) == 0 ? "" : "OR";
+                        break;
+                    case WdConditionOptions.ConditionOption3OrArrayAnd:
+                        s = where.IndexOf(item) == 0 ? "" : "AND";
                         break;
                 }
                 switch (item.State)
@@ -494,7 +495,7 @@ public static class WdEncodeQueryConditionExtension
                         sql.Append($" {s} {item.Encode} <= '{SqlEscape(item.Value)}' ");
                         break;
                     case MtWhereOptions.WhereOption7Isd:
-                        sql.Append($" {s} {item.Encode} find_in_set('{SqlEscape(item.Value)}')");//无效
+                        sql.Append($" {s} FIND_IN_SET({item.Encode}, '{SqlEscape(item.Value is IEnumerable<object> set ? string.Join(",", set) : item.Value)}')");
                         break;
                     case MtWhereOptions.WhereOption8InConstant:
                         if (item.Value != null)
