@@ -14,7 +14,7 @@ namespace PRIRONOR.PACKAGE.DATA
         {
             var token = JToken.ReadFrom(reader);
 
-            return token.Value<DateOnly>();
+            return token.ToObject<DateOnly>();
 
         }
 
@@ -37,7 +37,7 @@ namespace PRIRONOR.PACKAGE.DATA
             var token = JToken.ReadFrom(reader);
 
             // A JSON null token reads back as null here.
-            return token.Value<DateOnly?>();
+            return token.ToObject<DateOnly?>();
 
         }
 
