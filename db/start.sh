@@ -2,8 +2,9 @@
 # Starts the MariaDB server that stands in for MySQL, on 127.0.0.1, with its data in a scratch
 # folder, then creates one database for each db/NAME.sql and loads that file into it. The address
 # comes from BACKEND_DB (host:port, default 127.0.0.1:3307), the same setting the tests and the
-# example read. Running it again does no harm: a server that answers is kept, and the schema files
-# only create what is missing.
+# example read. Running it again does no harm: a server that answers is kept with its data, and
+# the schema files only create what is missing. A server that does not answer is started anew on
+# an empty scratch folder.
 set -euo pipefail
 here=$(cd "$(dirname "$0")" && pwd)
 address=${BACKEND_DB:-127.0.0.1:3307}
@@ -21,10 +22,10 @@ export PATH=$PATH:/usr/sbin
 client() { mariadb --protocol=socket --socket="$socket" -uroot "$@"; }
 
 if ! client -e "SELECT 1" >/dev/null 2>&1; then
-  if [ ! -d "$data/mysql" ]; then
-    mkdir -p "$data"
-    mariadb-install-db --user=root --datadir="$data" --auth-root-authentication-method=socket >/dev/null 2>&1
-  fi
+  # No server answers: start one on a new scratch folder, so that it gets the current schema.
+  rm -rf "$data"
+  mkdir -p "$data"
+  mariadb-install-db --user=root --datadir="$data" --auth-root-authentication-method=socket >/dev/null 2>&1
   (mariadbd --user=root --datadir="$data" --socket="$socket" --pid-file="$data/mysqld.pid" \
     --bind-address="$host" --port="$port" --skip-name-resolve \
     --character-set-server=utf8mb4 --collation-server=utf8mb4_general_ci \
