@@ -9,7 +9,7 @@ namespace Snowflake.Core
     /// </summary>
     public class IdWorker
     {
-        public const long Epoch = 1288834974657L;
+        private const long Epoch = 1288834974657L;
         private const int WorkerIdBits = 5;
         private const int DatacenterIdBits = 5;
         private const int SequenceBits = 12;
@@ -20,9 +20,9 @@ namespace Snowflake.Core
         private readonly object _lock = new object();
         private long _lastTimestamp = -1L;
 
-        public long WorkerId { get; }
-        public long DatacenterId { get; }
-        public long Sequence { get; private set; }
+        private readonly long WorkerId;
+        private readonly long DatacenterId;
+        private long Sequence;
 
         public IdWorker(long workerId, long datacenterId, long sequence = 0L)
         {
