@@ -13,9 +13,9 @@ port=${address##*:}
 data=${BACKEND_DB_DATA:-/tmp/backend-mariadb}
 socket=$data/mysqld.sock
 
-if ! command -v mariadbd >/dev/null && [ ! -x /usr/sbin/mariadbd ]; then
+if { ! command -v mariadbd >/dev/null && [ ! -x /usr/sbin/mariadbd ]; } || ! command -v openssl >/dev/null; then
   apt-get update -qq
-  DEBIAN_FRONTEND=noninteractive apt-get install -y -qq mariadb-server mariadb-client >/dev/null
+  DEBIAN_FRONTEND=noninteractive apt-get install -y -qq mariadb-server mariadb-client openssl >/dev/null
 fi
 export PATH=$PATH:/usr/sbin
 
@@ -26,8 +26,13 @@ if ! client -e "SELECT 1" >/dev/null 2>&1; then
   rm -rf "$data"
   mkdir -p "$data"
   mariadb-install-db --user=root --datadir="$data" --auth-root-authentication-method=socket >/dev/null 2>&1
+  # A self-signed certificate, as a MySQL server makes for itself, so that the connections
+  # EtlDataBase.CreateConnectionStr opens, which require TLS, are served.
+  openssl req -x509 -newkey rsa:2048 -nodes -days 3650 -subj "/CN=backend-test-db" \
+    -keyout "$data/server-key.pem" -out "$data/server-cert.pem" >/dev/null 2>&1
   (mariadbd --user=root --datadir="$data" --socket="$socket" --pid-file="$data/mysqld.pid" \
     --bind-address="$host" --port="$port" --skip-name-resolve \
+    --ssl-cert="$data/server-cert.pem" --ssl-key="$data/server-key.pem" \
     --character-set-server=utf8mb4 --collation-server=utf8mb4_general_ci \
     >"$data/server.log" 2>&1 &)
   for _ in $(seq 1 60); do

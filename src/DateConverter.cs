@@ -14,7 +14,9 @@ namespace PRIRONOR.PACKAGE.DATA
         {
             var token = JToken.ReadFrom(reader);
 
-            return token.ToObject<DateOnly>();
+            // The reader may already have parsed the string into a date token, so the token is
+            // read as a DateTime, which takes both forms.
+            return DateOnly.FromDateTime(token.ToObject<DateTime>());
 
         }
 
@@ -37,7 +39,8 @@ namespace PRIRONOR.PACKAGE.DATA
             var token = JToken.ReadFrom(reader);
 
             // A JSON null token reads back as null here.
-            return token.ToObject<DateOnly?>();
+            var date = token.ToObject<DateTime?>();
+            return date.HasValue ? DateOnly.FromDateTime(date.Value) : null;
 
         }
 

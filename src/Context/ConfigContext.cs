@@ -78,8 +78,8 @@ public partial class ConfigContext(DbContextOptions<ConfigContext> options) : Db
     {
         if (entities == null) throw new ArgumentNullException(nameof(entities));
         // IDs are assigned before base.AddRange so they are in place when the entity is tracked;
-        // the sequence is enumerated twice, so a lazy or one-shot enumerable may yield different
-        // or no items the second time.
+        // the sequence is taken into a list once, so base.AddRange gets those same objects.
+        entities = entities.ToList();
         foreach (var entity in entities)
         {
             GeneratorSnowflakeId(entity);
@@ -130,8 +130,8 @@ public partial class ConfigContext(DbContextOptions<ConfigContext> options) : Db
     public override Task AddRangeAsync(IEnumerable<object> entities, CancellationToken cancellationToken = default)
     {
         if (entities == null) throw new ArgumentNullException(nameof(entities));
-        // As in the synchronous overload, the sequence is walked here and again by the base
-        // method, so it should be a materialized collection.
+        // As in the synchronous overload, the sequence is taken into a list once.
+        entities = entities.ToList();
         foreach (var entity in entities)
         {
             GeneratorSnowflakeId(entity);

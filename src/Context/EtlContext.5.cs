@@ -142,8 +142,8 @@ namespace PRIRONOR.PACKAGE.DATA.Context
         {
             if (entities != null)
             {
-                // The whole sequence is walked here and again by base.AddRange, so a lazy sequence
-                // is enumerated twice. It should be a materialised collection.
+                // Taken into a list once, so base.AddRange gets the objects that got the ids.
+                entities = entities.ToList();
                 foreach (var entity in entities)
                 {
                     // A null element reaches GetType and throws here, unlike the single-entity
@@ -179,6 +179,7 @@ namespace PRIRONOR.PACKAGE.DATA.Context
         {
             if (entities != null)
             {
+                entities = entities.ToList();
                 foreach (var entity in entities)
                 {
                     GeneratorSnowflakeId(entity);

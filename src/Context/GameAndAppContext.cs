@@ -96,11 +96,11 @@ namespace PRIRONOR.PACKAGE.DATA.Context
         /// <param name="entities">实体集合</param>
         public override void AddRange(IEnumerable<object> entities)
         {
-            // A lazily evaluated sequence is enumerated twice, once here and once by the base
-            // call, so it must yield the same instances both times or the tracked objects will
-            // lack generated IDs.
+            // A lazily evaluated sequence is taken into a list once, so the base call tracks the
+            // same instances that got generated IDs.
             if(entities == null)
                 throw new ArgumentNullException(nameof(entities));
+            entities = entities.ToList();
 
             // IDs are assigned before the entities are handed to the base class, so they are
             // tracked with their final key; an entity whose key was already assigned keeps it.
@@ -149,10 +149,10 @@ namespace PRIRONOR.PACKAGE.DATA.Context
         /// <returns>批量添加结果</returns>
         public override Task AddRangeAsync(IEnumerable<object> entities, CancellationToken cancellationToken = default)
         {
-            // As with the synchronous overload, the sequence is enumerated twice and must return
-            // the same instances each time.
+            // As with the synchronous overload, the sequence is taken into a list once.
             if(entities == null)
                 throw new ArgumentNullException(nameof(entities));
+            entities = entities.ToList();
 
             foreach (object entity in entities)
                 GeneratorSnowflakeId(entity);

@@ -88,8 +88,8 @@ namespace PRIRONOR.PACKAGE.DATA.Context
         {
             if (entities != null)
             {
-                // The sequence is enumerated twice, once here and once by the base call, so it
-                // must yield the same objects each time.
+                // Taken into a list once, so the base call tracks the objects that got the ids.
+                entities = entities.ToList();
                 foreach (var item in entities)
                 {
                     GeneratorSnowflakeId(item);
@@ -129,6 +129,7 @@ namespace PRIRONOR.PACKAGE.DATA.Context
         {
             if (entities != null)
             {
+                entities = entities.ToList();
                 foreach (var item in entities)
                 {
                     GeneratorSnowflakeId(item);

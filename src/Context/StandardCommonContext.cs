@@ -47,8 +47,10 @@ public class StandardCommonContext : DbContext
     public override void AddRange(IEnumerable<object> entities)
     {
         // Each element gets its ID before the whole collection is handed to the base call, so
-        // every entity in the batch is tracked with its key already set. A null collection skips
+        // every entity in the batch is tracked with its key already set; the sequence is taken
+        // into a list first, so the base call gets those same objects. A null collection skips
         // the loop and is still passed to the base call.
+        entities = entities?.ToList();
         if (entities != null)
             foreach (var entity in entities) GeneratorSnowflakeId(entity);
         base.AddRange(entities);
@@ -70,6 +72,7 @@ public class StandardCommonContext : DbContext
 
     public override Task AddRangeAsync(IEnumerable<object> entities, CancellationToken cancellationToken = default)
     {
+        entities = entities?.ToList();
         if (entities != null)
             foreach (var entity in entities) GeneratorSnowflakeId(entity);
         return base.AddRangeAsync(entities, cancellationToken);

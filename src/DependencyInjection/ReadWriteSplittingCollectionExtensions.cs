@@ -33,9 +33,8 @@ namespace PRIRONOR.PACKAGE.DATA.DependencyInjection
         {
             // 使用MySQL作为数据库服务提供商，并配置读取写入上下文连接字符串
             services.AddDbContextPool<RWContext>(options => {
-                // If version is null, the string is just "-mysql", and ServerVersion.Parse will
-                // fail. Callers must pass a version. The serverType parameter is not used here.
-                options.UseMySql(rwConnectionStr, ServerVersion.Parse(version + "-mysql"));
+                // Without a version, the server's own is read from it when the pool first builds a context.
+                options.UseMySql(rwConnectionStr, version == null ? ServerVersion.AutoDetect(rwConnectionStr) : ServerVersion.Create(version, serverType));
                 // Detailed errors cost some performance but add column detail to failures.
                 options.EnableDetailedErrors(true);
                 // This sink discards every message, so Debug-level EF logging produces no output.
@@ -46,7 +45,7 @@ namespace PRIRONOR.PACKAGE.DATA.DependencyInjection
             services.AddDbContextPool<ROContext>(options => {
                 // ROContext derives from RWContext, and each is registered separately with its own
                 // read-only connection.
-                options.UseMySql(roConnectionStr, ServerVersion.Parse(version + "-mysql"));
+                options.UseMySql(roConnectionStr, version == null ? ServerVersion.AutoDetect(roConnectionStr) : ServerVersion.Create(version, serverType));
                 options.EnableDetailedErrors(true);
                 options.LogTo((message) => { }, Microsoft.Extensions.Logging.LogLevel.Debug);
             },poolSize);

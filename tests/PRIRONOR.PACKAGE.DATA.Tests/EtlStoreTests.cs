@@ -48,6 +48,21 @@ public class EtlStoreTests
             Assert.False(await ro.DataTable.AnyAsync(t => t.Id == deleted.Id));
             Assert.True(await ro.DataTable.IgnoreQueryFilters().AnyAsync(t => t.Id == deleted.Id));
         }
+
+        var uniformity = new DeIndexUniformity { Name = "uniform" };
+        using (var scope = services.CreateScope())
+        {
+            var rw = scope.ServiceProvider.GetRequiredService<EtlContext>();
+            rw.Add(uniformity);
+            rw.Add(new DeIndex { Code = "I1", Name = "index", IndexUniformityId = uniformity.Id });
+            await rw.SaveChangesAsync();
+        }
+        using (var scope = services.CreateScope())
+        {
+            var ro = scope.ServiceProvider.GetRequiredService<EtlROContext>();
+            var read = await ro.IndexUniformity.Include(u => u.Indices).SingleAsync(u => u.Id == uniformity.Id);
+            Assert.Equal("I1", Assert.Single(read.Indices).Code);
+        }
     }
 
     private static async Task<EtlEncodeCategory> AddCategory(ServiceProvider services, string prefix, params string[] codes)

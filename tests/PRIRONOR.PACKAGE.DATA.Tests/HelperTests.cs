@@ -39,7 +39,8 @@ public class HelperTests
         Assert.False(120.ContainsStates("3"));
 
         Assert.True(MtStockStatusOption.Audited.InStatues(MtStockStatusOption.Waiting, MtStockStatusOption.Audited));
-        Assert.True(MtStockStatusOption.Acquisition.InStatues(MtStockStatusOption.Assigned));
+        Assert.False(MtStockStatusOption.Acquisition.InStatues(MtStockStatusOption.Assigned));
+        Assert.Equal("采集完成准备交付", MtStockStatusOption.Acquisition.Description());
         Assert.False(MtStockStatusOption.Audited.InStatues());
     }
 
@@ -70,6 +71,8 @@ public class HelperTests
         Assert.Equal(dates.MaybeDay, read.MaybeDay);
         Assert.Null(read.NoDay);
         Assert.Equal(new DateTime(2024, 2, 29), read.Stamp);
+        // A date and time string comes to the converter as a date token.
+        Assert.Equal(new DateOnly(2024, 3, 5), JsonConvert.DeserializeObject<Dates>("{\"Day\":\"2024-03-05T00:00:00\",\"MaybeDay\":\"2024-03-05T00:00:00\"}").MaybeDay);
     }
 
     private static EtlDataBase Database() => new() { Host = TestDb.Host, ReadPort = TestDb.Port, WritePort = TestDb.Port, Name = "etl" };
@@ -82,6 +85,8 @@ public class HelperTests
         {
             command.CommandText = "SELECT DATABASE()";
             Assert.Equal("etl", command.ExecuteScalar());
+            command.CommandText = "SELECT VARIABLE_VALUE FROM information_schema.SESSION_STATUS WHERE VARIABLE_NAME = 'Ssl_cipher'";
+            Assert.NotEqual("", command.ExecuteScalar());
         }
         var writeOnly = Database();
         writeOnly.ReadPort = 1;

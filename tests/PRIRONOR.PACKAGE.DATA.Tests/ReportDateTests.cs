@@ -41,6 +41,17 @@ public class ReportDateTests
         skipped.EvalParamValue(t);
         Assert.Equal("2023-10-31", skipped.Value);
 
+        // A 29 February that a shift carries into a common year becomes the 28th.
+        var leapDay = ReportDate("2024-02-29", (MtEvalOptions.EvalOption1Year, -1));
+        leapDay.EvalParamValue(t);
+        Assert.Equal("2023-02-28", leapDay.Value);
+        var yearThenQuarter = ReportDate("2023-12-31", (MtEvalOptions.EvalOption1Year, -1), (MtEvalOptions.EvalOption2Quarter, -1));
+        yearThenQuarter.EvalParamValue(new DateTime(2024, 5, 15));
+        Assert.Equal("2023-02-28", yearThenQuarter.Value);
+        var quarterThenYear = ReportDate("2023-12-31", (MtEvalOptions.EvalOption2Quarter, -1), (MtEvalOptions.EvalOption1Year, -1));
+        quarterThenYear.EvalParamValue(new DateTime(2024, 5, 15));
+        Assert.Equal("2023-02-28", quarterThenYear.Value);
+
         var plain = new MtQueryWhereDto { Encode = "F91996D", Value = "2020-03-31" };
         plain.EvalParamValue(t);
         Assert.Equal("2020-03-31", plain.Value);
@@ -53,6 +64,7 @@ public class ReportDateTests
         var copy = where.Copy();
         Assert.Equal("2022-06-30", where.EvalReportDate(new DateTime(2023, 3, 1)));
         Assert.Single(where.Eval);
+        Assert.Equal("2023-02-28", ReportDate("2024-02-29", (MtEvalOptions.EvalOption1Year, -1)).EvalReportDate(new DateTime(2024, 3, 1)));
         Assert.Equal("2023-06-30", copy.Value);
         Assert.Equal(MtEvalOptions.EvalOption1Year, Assert.Single(copy.Eval).EvalOption);
     }

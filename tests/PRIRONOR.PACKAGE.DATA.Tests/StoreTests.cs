@@ -3,6 +3,7 @@ using Microsoft.Extensions.DependencyInjection;
 using PRIRONOR.PACKAGE.DATA.CommonQuery;
 using PRIRONOR.PACKAGE.DATA.Entities.StandardCommon.Target;
 using PRIRONOR.PACKAGE.DATA.Context;
+using PRIRONOR.PACKAGE.DATA.DependencyInjection;
 using PRIRONOR.PACKAGE.DATA.Entities;
 using PRIRONOR.PACKAGE.DATA.Entities.Config;
 using PRIRONOR.PACKAGE.DATA.Entities.GameAndApp;
@@ -60,6 +61,12 @@ public class StoreTests
 
         Assert.False(await Read<ConfigROContext, bool>(services, ro => ro.ConstCategory.AnyAsync(c => c.Id == deleted.Id)));
         Assert.True(await Read<ConfigROContext, bool>(services, ro => ro.ConstCategory.IgnoreQueryFilters().AnyAsync(c => c.Id == deleted.Id)));
+
+        // Registered without a version, the pair takes the server's own.
+        using var detected = new ServiceCollection()
+            .AddReadWriteSplittingDbContextPool<ConfigContext, ConfigROContext>(TestDb.ConnectionString("config"), TestDb.ConnectionString("config"))
+            .BuildServiceProvider();
+        Assert.True(await Read<ConfigROContext, bool>(detected, ro => ro.ConstCategory.AnyAsync(c => c.Id == root.Id)));
     }
 
     [Fact]
@@ -68,15 +75,17 @@ public class StoreTests
         using var services = TestDb.Register<ConfigContext, ConfigROContext>("config");
         var tag = Guid.NewGuid().ToString("N");
         var (root, child, _) = await AddConstTree(services, tag);
+        var (other, otherChild, _) = await AddConstTree(services, tag + "-other");
 
         var tree = await Read<ConfigROContext, List<ConstCategory>>(services,
-            ro => ro.QueryTree<ConstCategory>(c => c.Name == tag, c => c.ParentId == root.Id));
+            ro => ro.QueryTree<ConstCategory>(c => c.Name == tag || c.Name == tag + "-other", c => c.ParentId == root.Id || c.ParentId == other.Id));
 
-        var only = Assert.Single(tree);
-        Assert.Equal(root.Id, only.Id);
-        var leaf = Assert.Single(only.Children);
+        // Each root gets its own children only.
+        Assert.Equal(2, tree.Count);
+        var leaf = Assert.Single(tree.Single(c => c.Id == root.Id).Children);
         Assert.Equal(child.Id, leaf.Id);
         Assert.Null(leaf.Children);
+        Assert.Equal(otherChild.Id, Assert.Single(tree.Single(c => c.Id == other.Id).Children).Id);
 
         var noChildren = await Read<ConfigROContext, List<ConstCategory>>(services, ro => ro.QueryTree<ConstCategory>(c => c.Name == tag));
         Assert.Null(Assert.Single(noChildren).Children);
@@ -193,5 +202,23 @@ public class StoreTests
         var apps = await Read<MtEventROContext, List<MtEventAppCategoryCategory>>(services, ro => ro.MtEventAppCategoryCategorys.Where(a => a.Id == app.Id || a.Id == deleted.Id).ToListAsync());
         Assert.Equal(EventAppCategoryRuleSymbolType.In, Assert.Single(apps).Rule.SplitRule.SymbolType);
         Assert.True(await Read<MtEventROContext, bool>(services, ro => ro.MtEventAppCategoryCategorys.IgnoreQueryFilters().AnyAsync(a => a.Id == deleted.Id)));
+    }
+
+    [Fact]
+    public async Task AddRange_StampsIdsOnTheEntitiesALazySequenceYields()
+    {
+        using var events = TestDb.Register<MtEventContext, MtEventROContext>("mt_event");
+        await Write<MtEventContext>(events, rw =>
+        {
+            rw.AddRange(new ulong[] { 21, 22 }.Select(table => new MtEventMetaSetting { DataTableId = table }));
+            Assert.All(rw.ChangeTracker.Entries<MtEventMetaSetting>(), e => Assert.NotEqual(0UL, e.Entity.Id));
+        });
+
+        using var common = TestDb.Register<StandardCommonContext, StandardCommonROContext>("standard_common");
+        using var scope = common.CreateScope();
+        var context = scope.ServiceProvider.GetRequiredService<StandardCommonContext>();
+        await context.AddRangeAsync(new ulong[] { 31, 32 }.Select(account => new MtArchive { account_id = account }));
+        Assert.All(context.ChangeTracker.Entries<MtArchive>(), e => Assert.NotEqual(0UL, e.Entity.MtID));
+        Assert.Equal(2, await context.SaveChangesAsync());
     }
 }

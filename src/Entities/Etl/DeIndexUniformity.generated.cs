@@ -23,10 +23,9 @@ namespace PRIRONOR.PACKAGE.DATA.Entities.Etl
         #region 导航属性
 
         /// <summary>
-        /// Declared as DbSet rather than a collection type, unlike other navigation properties
-        /// here.
+        /// 指标
         /// </summary>
-        public virtual DbSet<DeIndex> Indices { get; set; }
+        public virtual ICollection<DeIndex> Indices { get; set; }
 
         #endregion
     }

@@ -122,7 +122,7 @@ namespace PRIRONOR.PACKAGE.DATA.Entities.Etl
             // Keeps tinyint(1) columns as numbers instead of bool. The sbyte flag properties
             // across this model rely on that.
             sb.Append($"Treat Tiny As Boolean=false;");
-            sb.Append($"SslMode=None;");//ssl协议
+            sb.Append($"SslMode=Required;");//ssl协议
             // UPDATE row counts report rows actually changed, not rows matched. An update to
             // identical values therefore returns 0.
             sb.Append($"Use Affected Rows=true;");

@@ -104,7 +104,7 @@ namespace PRIRONOR.PACKAGE.DATA.Entities.StandardCommon
         /// 2.5 已采集员工确认完成
         /// </summary>
         [Description("采集完成准备交付")]
-        Acquisition = 2,
+        Acquisition = 25,
 
         /// <summary>
         /// 3 已交付

@@ -78,8 +78,9 @@ namespace PRIRONOR.PACKAGE.DATA.Extension.Condition
                                 temp = temp.AddMonths(1);
                                 newtime = temp.AddDays(-1);
                                 // The month and day come from the filter's original Value, or from
-                                // the current time if it was empty, so only the year is relative.
-                                queryWhere.Value = $"{newtime:yyyy}-{date:MM}-{date:dd}";
+                                // the current time if it was empty, so only the year is relative. A
+                                // day that month lacks in the new year, 29 February, becomes its last.
+                                queryWhere.Value = $"{newtime:yyyy}-{date:MM}-{Math.Min(date.Day, DateTime.DaysInMonth(newtime.Year, date.Month)):00}";
                             }
                             else
                             {
@@ -90,7 +91,7 @@ namespace PRIRONOR.PACKAGE.DATA.Extension.Condition
                                 newtime = temp.AddDays(-1);
                                 // When an earlier item already ran, the month and day come from
                                 // that result and the year still comes from t.
-                                queryWhere.Value = $"{newtime:yyyy}-{tempDate.Value:MM}-{tempDate.Value:dd}";
+                                queryWhere.Value = $"{newtime:yyyy}-{tempDate.Value:MM}-{Math.Min(tempDate.Value.Day, DateTime.DaysInMonth(newtime.Year, tempDate.Value.Month)):00}";
                             }
                             // 将queryWhere的Value转换为DateTime类型并赋值给中间日期结果临时变量
                             tempDate = Convert.ToDateTime(queryWhere.Value);
@@ -120,7 +121,7 @@ namespace PRIRONOR.PACKAGE.DATA.Extension.Condition
                                 // applies it to the earlier result's year. For example, tempDate
                                 // 2022-12-31 and t 2024-01-15 with quarter -1 give newtime
                                 // 2023-10-31, so the result is 2021-10-31.
-                                queryWhere.Value = $"{tempDate.Value.Year - (t.Year - newtime.Year)}-{newtime:MM}-{newtime:dd}";
+                                queryWhere.Value = $"{tempDate.Value.Year - (t.Year - newtime.Year)}-{newtime:MM}-{Math.Min(newtime.Day, DateTime.DaysInMonth(tempDate.Value.Year - (t.Year - newtime.Year), newtime.Month)):00}";
                             }
                             // 更新中间日期结果临时变量为queryWhere更新后的Value转换为的DateTime类型
                             tempDate = Convert.ToDateTime(queryWhere.Value);
@@ -182,7 +183,7 @@ namespace PRIRONOR.PACKAGE.DATA.Extension.Condition
                                 DateTime temp = newtime.AddDays(1 - newtime.Day);
                                 temp = temp.AddMonths(1);
                                 newtime = temp.AddDays(-1);
-                                queryWhere.Value = $"{newtime:yyyy}-{date:MM}-{date:dd}";
+                                queryWhere.Value = $"{newtime:yyyy}-{date:MM}-{Math.Min(date.Day, DateTime.DaysInMonth(newtime.Year, date.Month)):00}";
                             }
                             else
                             {
@@ -191,7 +192,7 @@ namespace PRIRONOR.PACKAGE.DATA.Extension.Condition
                                 DateTime temp = newtime.AddDays(1 - newtime.Day);
                                 temp = temp.AddMonths(1);
                                 newtime = temp.AddDays(-1);
-                                queryWhere.Value = $"{newtime:yyyy}-{tempDate.Value:MM}-{tempDate.Value:dd}";
+                                queryWhere.Value = $"{newtime:yyyy}-{tempDate.Value:MM}-{Math.Min(tempDate.Value.Day, DateTime.DaysInMonth(newtime.Year, tempDate.Value.Month)):00}";
                             }
                             // 将queryWhere的Value转换为DateTime类型并赋值给中间日期结果临时变量
                             tempDate = Convert.ToDateTime(queryWhere.Value);
@@ -214,7 +215,7 @@ namespace PRIRONOR.PACKAGE.DATA.Extension.Condition
                                 DateTime temp = newtime.AddDays(1 - newtime.Day);
                                 temp = temp.AddMonths(1);
                                 newtime = temp.AddDays(-1);
-                                queryWhere.Value = $"{tempDate.Value.Year - (t.Year - newtime.Year)}-{newtime:MM}-{newtime:dd}";
+                                queryWhere.Value = $"{tempDate.Value.Year - (t.Year - newtime.Year)}-{newtime:MM}-{Math.Min(newtime.Day, DateTime.DaysInMonth(tempDate.Value.Year - (t.Year - newtime.Year), newtime.Month)):00}";
                             }
                             // 更新中间日期结果临时变量为queryWhere更新后的Value转换为的DateTime类型
                             tempDate = Convert.ToDateTime(queryWhere.Value);

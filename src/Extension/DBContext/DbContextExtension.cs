@@ -40,10 +40,14 @@ namespace PRIRONOR.PACKAGE.DATA.Extension.DBContext
                 {
                     if (prop.Name.ToLower() == "children" && childrenPredicate != null)
                     {
-                        // Every parent gets the same children query, with childrenPredicate now as
+                        // Every parent runs the same children query, with childrenPredicate now as
                         // its parent filter. That level has no children predicate, so it loads no
-                        // children of its own and the recursion ends there.
+                        // children of its own and the recursion ends there. Where the model maps
+                        // the navigation, only rows whose foreign key holds this parent's key stay.
                         var children = await QueryTree(etlROContext, childrenPredicate);
+                        var foreignKey = etlROContext.Model.FindEntityType(type)?.FindNavigation(prop.Name)?.ForeignKey;
+                        if (foreignKey != null)
+                            children = children.Where(child => Equals(foreignKey.Properties[0].PropertyInfo.GetValue(child), foreignKey.PrincipalKey.Properties[0].PropertyInfo.GetValue(item))).ToList();
                         prop.SetValue(item, children);
                     }
                 }
