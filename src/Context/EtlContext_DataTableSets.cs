@@ -1,7 +1,6 @@
 using Microsoft.EntityFrameworkCore;
 using PRIRONOR.PACKAGE.DATA.Entities.Etl;
-using Pomelo.EntityFrameworkCore.MySql.Infrastructure;
-  using MySqlConnector;
+
 namespace PRIRONOR.PACKAGE.DATA.Context
 {
     public partial class EtlContext : DbContext
