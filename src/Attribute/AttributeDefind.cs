@@ -15,13 +15,13 @@ namespace PRIRONOR.PACKAGE.DATA.Attribute
         /// </summary>
         public static bool IsDefind(this object obj,Type Attribute)
         {
-            Type tper=obj.GetType();
-            var objMemInfos = tper.GetMember(obj.ToString());
+            Type type=obj.GetType();
+            var objMemInfos = type.GetMember(obj.ToString());
             if (objMemInfos != null && objMemInfos.Length > 0)
             {
                 // Inherited attributes are not searched.
-                var colors = objMemInfos[0].GetCustomAttributes(Attribute, false);
-                if (colors != null && colors.Length > 0)
+                var attributes = objMemInfos[0].GetCustomAttributes(Attribute, false);
+                if (attributes != null && attributes.Length > 0)
                 {
                     return true;
                 }

@@ -140,7 +140,7 @@ public partial class EtlContext : DbContext
                 .HasColumnName("last_update");
 
             // Self-reference that builds the category tree. A null ParentId marks a root category.
-            // The shown code keeps nothing from forming a cycle, so tree walks need their own
+            // Nothing keeps the tree from forming a cycle, so tree walks need their own
             // guard.
             entity.HasOne(d => d.Parent).WithMany(p => p.Children)
                 .HasForeignKey(d => d.ParentId);

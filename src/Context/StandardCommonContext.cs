@@ -87,10 +87,10 @@ public class StandardCommonContext : DbContext
         // are filled; any nonzero value the caller set is kept, so an entity can be added with a
         // chosen ID. A property marked with the attribute but declared as long or another type is
         // skipped without an error and keeps its default.
-        Type t = entity.GetType();
-        foreach (var field in t.GetProperties())
-            if (field.IsDefined(typeof(SnowflakeIdAttribute), false) && field.PropertyType == typeof(ulong) && Convert.ToUInt64(field.GetValue(entity)) == 0)
-                field.SetValue(entity, (ulong)(Snowflake.SnowflakeIdGenerator.NextId(1L, 1L)));
+        Type type = entity.GetType();
+        foreach (var property in type.GetProperties())
+            if (property.IsDefined(typeof(SnowflakeIdAttribute), false) && property.PropertyType == typeof(ulong) && Convert.ToUInt64(property.GetValue(entity)) == 0)
+                property.SetValue(entity, (ulong)Snowflake.SnowflakeIdGenerator.NextId(1L, 1L));
     }
 
     #endregion

@@ -30,7 +30,7 @@ namespace PRIRONOR.PACKAGE.DATA.Snowflake
                     IdWorkers[key] = idWorker;
                 }
 
-                return (idWorker.NextId());
+                return idWorker.NextId();
             }
         }
         private static Dictionary<string, IdWorker> IdWorkers { get; set; } = new();

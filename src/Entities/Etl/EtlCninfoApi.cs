@@ -50,7 +50,7 @@ namespace PRIRONOR.PACKAGE.DATA.Entities.Etl
         /// </summary>
         public string ApiType { get; set; }
         /// <summary>
-        /// Alias is kept apart from Name and Code; the shown code puts no rule on it.
+        /// Alias is kept apart from Name and Code, with no rule of its own.
         /// </summary>
         public string Alias { get; set; }
         /// <summary>

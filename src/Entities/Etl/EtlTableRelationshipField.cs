@@ -3,7 +3,7 @@ using PRIRONOR.PACKAGE.DATA.Attribute;
 namespace PRIRONOR.PACKAGE.DATA.Entities.Etl
 {
     /// <summary>
-    /// One column pair of a relationship; no own key property is shown.
+    /// One column pair of a relationship; it has no key property of its own.
     /// </summary>
     public class EtlTableRelationshipField : EtlBaseEntity
     {

@@ -44,8 +44,7 @@ public static class WdEncodeQueryConditionExtension
     /// <returns></returns>
     public static MtEncodeQueryDto Copy(this MtEncodeQueryDto condition)
     {
-        var result = JObject.FromObject(condition).ToObject<MtEncodeQueryDto>();
-        return result;
+        return JObject.FromObject(condition).ToObject<MtEncodeQueryDto>();
     }
 
     /// <summary>
@@ -73,12 +72,12 @@ public static class WdEncodeQueryConditionExtension
     /// <param name="stockCodes"></param>
     public static void CheckSotckCode(this MtEncodeQueryDto condition, List<string> stockCodes)
     {
-        var w1 = condition.Where.FirstOrDefault(it => it.Encode == "F90001V");
+        var w1 = condition.Where.FirstOrDefault(it => it.Encode == MtEncodeConstant.STOCK_CODE);
         if (w1 == null && stockCodes.Any())
         {
             w1 = new MtQueryWhereDto
             {
-                Encode = "F90001V"
+                Encode = MtEncodeConstant.STOCK_CODE
             };
             if (stockCodes.Count > 1)
             {
@@ -102,12 +101,12 @@ public static class WdEncodeQueryConditionExtension
     /// <param name="mergeTypes"></param>
     public static void CheckMergeType(this MtEncodeQueryDto condition, List<string> mergeTypes)
     {
-        var w1 = condition.Where.FirstOrDefault(it => it.Encode == "F91998V");
+        var w1 = condition.Where.FirstOrDefault(it => it.Encode == MtEncodeConstant.STATEMENT_TYPE_CODE);
         if (w1 == null && mergeTypes.Any())
         {
             w1 = new MtQueryWhereDto
             {
-                Encode = "F91998V"
+                Encode = MtEncodeConstant.STATEMENT_TYPE_CODE
             };
             if (mergeTypes.Count > 1)
             {
@@ -131,13 +130,13 @@ public static class WdEncodeQueryConditionExtension
     /// <param name="dates"></param>
     public static void CheckReportDate(this MtEncodeQueryDto condition, List<DateTime> dates)
     {
-        var w1 = condition.Where.FirstOrDefault(it => it.Encode == "F91996D");
+        var w1 = condition.Where.FirstOrDefault(it => it.Encode == MtEncodeConstant.REPORT_DATE);
         //条件中没有，赋值
         if (w1 == null && dates.Any())
         {
             w1 = new MtQueryWhereDto
             {
-                Encode = "F91996D"
+                Encode = MtEncodeConstant.REPORT_DATE
             };
             if (dates.Count > 1)
             {
@@ -221,7 +220,7 @@ public static class WdEncodeQueryConditionExtension
     public static DateTime GetReportPeriod(this MtEncodeQueryDto condition)
     {
         var dd =DateTime.MinValue;
-        var it = condition.Where.FirstOrDefault(it => it.Encode == "F91996D");
+        var it = condition.Where.FirstOrDefault(it => it.Encode == MtEncodeConstant.REPORT_DATE);
         if (it != null)
             dd = Convert.ToDateTime(it.Value);
         return dd;
@@ -235,7 +234,7 @@ public static class WdEncodeQueryConditionExtension
     public static string GetStockCode(this MtEncodeQueryDto condition)
     {
         string stockCode =null;
-        var it = condition.Where.FirstOrDefault(it => it.Encode == "F90001V");
+        var it = condition.Where.FirstOrDefault(it => it.Encode == MtEncodeConstant.STOCK_CODE);
         if (it != null)
             stockCode = it.Value.ToString();
         return stockCode;
@@ -249,7 +248,7 @@ public static class WdEncodeQueryConditionExtension
     public static string GetQuerySingleMergeType(this MtEncodeQueryDto condition)
     {
         string mergeType = null;
-        var it = condition.Where.FirstOrDefault(it => it.Encode == "F91998V");
+        var it = condition.Where.FirstOrDefault(it => it.Encode == MtEncodeConstant.STATEMENT_TYPE_CODE);
         if (it != null)
             mergeType = it.Value.ToString();
         return mergeType;
@@ -263,7 +262,7 @@ public static class WdEncodeQueryConditionExtension
     public static List<string> GetStockCodes(this MtEncodeQueryDto condition)
     {
         IEnumerable<object>? stockCodes = null;
-        var it = condition.Where.FirstOrDefault(it => it.Encode == "F90001V");
+        var it = condition.Where.FirstOrDefault(it => it.Encode == MtEncodeConstant.STOCK_CODE);
         if (it != null)
         {
             if (it.State == MtWhereOptions.WhereOption7Isd ||
@@ -281,7 +280,7 @@ public static class WdEncodeQueryConditionExtension
         var ml = stockCodes?.Select(it => it.ToString()).ToList();
 
         //or的条件中，有股票代码判断
-        var listOr = condition.WhereOr?.Where(it => it.Encode == "F90001V" && it.State == MtWhereOptions.WhereOption1Eq).ToList();
+        var listOr = condition.WhereOr?.Where(it => it.Encode == MtEncodeConstant.STOCK_CODE && it.State == MtWhereOptions.WhereOption1Eq).ToList();
         ml ??= new List<string>();
         if (listOr != null && listOr.Any())
         {
@@ -299,7 +298,7 @@ public static class WdEncodeQueryConditionExtension
     public static List<string> GetMergeTypes(this MtEncodeQueryDto condition)
     {
         List<string>? mergeTypes = null;
-        var it = condition.Where.FirstOrDefault(it => it.Encode == "F91998V");
+        var it = condition.Where.FirstOrDefault(it => it.Encode == MtEncodeConstant.STATEMENT_TYPE_CODE);
         if (it != null)
         {
             if (it.State == MtWhereOptions.WhereOption7Isd ||
@@ -317,7 +316,7 @@ public static class WdEncodeQueryConditionExtension
         var ml = mergeTypes?.Select(it => it.ToString()).ToList();
 
         //or的条件中，有合并类型判断
-        var listOr = condition.WhereOr?.Where(it => it.Encode == "F91998V" && it.State == MtWhereOptions.WhereOption1Eq).ToList();
+        var listOr = condition.WhereOr?.Where(it => it.Encode == MtEncodeConstant.STATEMENT_TYPE_CODE && it.State == MtWhereOptions.WhereOption1Eq).ToList();
         ml ??= new List<string>();
         if (listOr != null && listOr.Any())
         {
@@ -335,7 +334,7 @@ public static class WdEncodeQueryConditionExtension
     public static List<DateTime> GetReportDates(this MtEncodeQueryDto condition)
     {
         IEnumerable<object>? dates = null;
-        var it = condition.Where.FirstOrDefault(it => it.Encode == "F91996D");
+        var it = condition.Where.FirstOrDefault(it => it.Encode == MtEncodeConstant.REPORT_DATE);
         if (it != null)
         {
             if (it.State == MtWhereOptions.WhereOption7Isd ||
@@ -353,7 +352,7 @@ public static class WdEncodeQueryConditionExtension
         }
         var ml = dates?.Select(it => Convert.ToDateTime(it)).ToList();
         //or的条件中，有日期判断
-        var listOr = condition.WhereOr?.Where(it => it.Encode == "F91996D" && it.State == MtWhereOptions.WhereOption1Eq).ToList();
+        var listOr = condition.WhereOr?.Where(it => it.Encode == MtEncodeConstant.REPORT_DATE && it.State == MtWhereOptions.WhereOption1Eq).ToList();
         ml ??= new List<DateTime>();
         if (listOr != null && listOr.Any())
         {
@@ -380,7 +379,7 @@ public static class WdEncodeQueryConditionExtension
         var sql = new StringBuilder();
         foreach (var item in condition.Where)
         {
-            if (item.Encode == "F91996D")
+            if (item.Encode == MtEncodeConstant.REPORT_DATE)
             {
                 if (item.Eval != null)
                 {

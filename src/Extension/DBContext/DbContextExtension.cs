@@ -15,12 +15,12 @@ namespace PRIRONOR.PACKAGE.DATA.Extension.DBContext
         /// any case, with a fresh query.
         /// </summary>
         public static async Task<List<TEntity>> QueryTree<TEntity>(
-        this DbContext etlROContext,
+        this DbContext dbContext,
         Expression<Func<TEntity, bool>> parentPredicate,
         Expression<Func<TEntity, bool>> childrenPredicate = null)
         where TEntity : class
         {
-            IQueryable<TEntity> query = etlROContext.Set<TEntity>().AsQueryable();
+            IQueryable<TEntity> query = dbContext.Set<TEntity>().AsQueryable();
 
             // A null predicate loads the whole set.
             if (parentPredicate != null)
@@ -44,8 +44,8 @@ namespace PRIRONOR.PACKAGE.DATA.Extension.DBContext
                         // its parent filter. That level has no children predicate, so it loads no
                         // children of its own and the recursion ends there. Where the model maps
                         // the navigation, only rows whose foreign key holds this parent's key stay.
-                        var children = await QueryTree(etlROContext, childrenPredicate);
-                        var foreignKey = etlROContext.Model.FindEntityType(type)?.FindNavigation(prop.Name)?.ForeignKey;
+                        var children = await QueryTree(dbContext, childrenPredicate);
+                        var foreignKey = dbContext.Model.FindEntityType(type)?.FindNavigation(prop.Name)?.ForeignKey;
                         if (foreignKey != null)
                             children = children.Where(child => Equals(foreignKey.Properties[0].PropertyInfo.GetValue(child), foreignKey.PrincipalKey.Properties[0].PropertyInfo.GetValue(item))).ToList();
                         prop.SetValue(item, children);

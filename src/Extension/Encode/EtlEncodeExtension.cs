@@ -21,11 +21,11 @@ namespace PRIRONOR.PACKAGE.DATA.Extension.Encode
                 // The context is created from the root service provider, so ServiceProvider must
                 // be set before the first call.
                 var dbContextOptions = EtlScopeServerProvider.GetService<DbContextOptions<EtlContext>>(EtlScopeServerProvider.ServiceProvider);
-                using (var etlHandler = new EtlContext(dbContextOptions))
+                using (var etlContext = new EtlContext(dbContextOptions))
                 {
                     // Query filters are ignored so that filtered-out categories and codes still
                     // count.
-                    var encodeCategoryObj = etlHandler.EncodeCategory.IgnoreQueryFilters().FirstOrDefault(it => it.Code == encodeCategory.Code);
+                    var encodeCategoryObj = etlContext.EncodeCategory.IgnoreQueryFilters().FirstOrDefault(it => it.Code == encodeCategory.Code);
                     if (encodeCategoryObj is not null)
                     {
                         if (encodeCategoryObj.ChildPrefix is not null && encodeCategoryObj.ChildPrefix.Trim().Length > 0)
@@ -33,13 +33,13 @@ namespace PRIRONOR.PACKAGE.DATA.Extension.Encode
                             var encodeCount = 1;
                             // Codes containing "-" are left out of the count; with prefix "AB" and
                             // 7 matches the first try is "AB008".
-                            var codeCount = etlHandler.Encode.IgnoreQueryFilters().Count(it => !it.Code.Contains("-") && it.Code.StartsWith(encodeCategoryObj.ChildPrefix));
+                            var codeCount = etlContext.Encode.IgnoreQueryFilters().Count(it => !it.Code.Contains("-") && it.Code.StartsWith(encodeCategoryObj.ChildPrefix));
                             // Numbers past 999 simply grow longer, because PadLeft never
                             // truncates.
                             var childCode = encodeCategoryObj.ChildPrefix + $"{codeCount + encodeCount}".PadLeft(3, '0') + dataType;
                             // Counting alone can land on a code already in use, so it keeps
                             // stepping until one is free.
-                            while (etlHandler.Encode.IgnoreQueryFilters().Any(it => it.Code == childCode))
+                            while (etlContext.Encode.IgnoreQueryFilters().Any(it => it.Code == childCode))
                             {
                                 encodeCount += 1;
                                 childCode = encodeCategoryObj.ChildPrefix + $"{codeCount + encodeCount}".PadLeft(3, '0') + dataType;
@@ -63,17 +63,17 @@ namespace PRIRONOR.PACKAGE.DATA.Extension.Encode
             if (encodeCategory is not null)
             {
                 var dbContextOptions = EtlScopeServerProvider.GetService<DbContextOptions<EtlContext>>(EtlScopeServerProvider.ServiceProvider);
-                using (var etlHandler = new EtlContext(dbContextOptions))
+                using (var etlContext = new EtlContext(dbContextOptions))
                 {
-                    var encodeCategoryObj = etlHandler.EncodeCategory.IgnoreQueryFilters().FirstOrDefault(it => it.Code == encodeCategory.Code);
+                    var encodeCategoryObj = etlContext.EncodeCategory.IgnoreQueryFilters().FirstOrDefault(it => it.Code == encodeCategory.Code);
                     if (encodeCategoryObj is not null)
                     {
                         if (encodeCategoryObj.ChildPrefix is not null && encodeCategoryObj.ChildPrefix.Trim().Length > 0)
                         {
                             var prefix = encodeCategoryObj.ChildPrefix;
-                            var prefixCount = etlHandler.EncodeCategory.IgnoreQueryFilters().Count(it => it.ChildPrefix != prefix && it.ChildPrefix.StartsWith(prefix));
+                            var prefixCount = etlContext.EncodeCategory.IgnoreQueryFilters().Count(it => it.ChildPrefix != prefix && it.ChildPrefix.StartsWith(prefix));
                             var childPrefix = prefix + $"{prefixCount + 1}".PadLeft(3, '0');
-                            while (etlHandler.EncodeCategory.IgnoreQueryFilters().Any(it => it.ChildPrefix == childPrefix))
+                            while (etlContext.EncodeCategory.IgnoreQueryFilters().Any(it => it.ChildPrefix == childPrefix))
                             {
                                 prefixCount += 1;
                                 childPrefix = prefix + $"{prefixCount + 1}".PadLeft(3, '0');
